@@ -1,0 +1,37 @@
+namespace GooglePlayGames.BasicApi
+{
+    /// <summary>
+    /// ReadCacheOrNetwork is 0, so an unset DataSource defaults to it.
+    /// </summary>
+    public enum DataSource
+    {
+        ReadCacheOrNetwork = 0,
+        ReadNetworkOnly = 1
+    }
+
+    public delegate void InvitationReceivedDelegate(
+        GooglePlayGames.BasicApi.Multiplayer.Invitation invitation,
+        bool shouldAutoAccept);
+
+    /// <summary>
+    /// These enums start at 1, so default(T) is 0 and matches no member.
+    /// </summary>
+    public enum LeaderboardCollection
+    {
+        Public = 1,
+        Social = 2
+    };
+
+    public enum LeaderboardStart
+    {
+        TopScores = 1,
+        PlayerCentered = 2
+    };
+
+    public enum LeaderboardTimeSpan
+    {
+        Daily = 1,
+        Weekly = 2,
+        AllTime = 3
+    };
+}
