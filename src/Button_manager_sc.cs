@@ -22,6 +22,7 @@ public class Button_manager_sc : MonoBehaviour {
     public GameObject Content;
     public GameObject plusbtn;
     public GameObject minusbtn;
+    public string noticeUrl = "http://files.example/unity/data/holjjack_kr.php";
 
 
     // Use this for initialization
@@ -47,7 +48,7 @@ public class Button_manager_sc : MonoBehaviour {
     {
         try
         {
-            WWW url = new WWW("http://files.example/unity/data/holjjack_kr.php");
+            WWW url = new WWW(noticeUrl);
             while (url.isDone == false)
             {
                 //서버 데이터 불러오기
