@@ -1,9 +1,11 @@
 // The engine's part, which a scene file and the player would do: the game's components on named
 // objects with the values that the scene gives them, and each line a user types turned into the
 // engine's event, followed by a frame.
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -58,19 +60,20 @@ public static class Scene
         // Each Text, GameObject and Transform field left empty gets an object named after it. Popups,
         // windows and shop items start hidden; the lock covers (CloseN) and the notice panel's parts
         // start shown.
+        var filled = new[] { typeof(Text), typeof(GameObject), typeof(Transform) };
         foreach (var c in components)
-            foreach (var field in c.GetType().GetFields().Where(f => f.GetValue(c) == null))
+            foreach (var field in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
+                .Where(f => filled.Contains(f.FieldType) && f.GetValue(c) == null))
             {
                 var o = new GameObject(field.Name);
+                objects.TryAdd(field.Name, o);
                 if (field.FieldType == typeof(Text)) field.SetValue(c, o.AddComponent<Text>());
                 else if (field.FieldType == typeof(Transform)) field.SetValue(c, o.transform);
-                else if (field.FieldType == typeof(GameObject))
+                else
                 {
                     field.SetValue(c, o);
                     o.SetActive(field.Name.StartsWith("Close") || c is Button_manager_sc);
                 }
-                else continue;
-                objects.TryAdd(field.Name, o);
             }
         Report();
     }
@@ -82,7 +85,7 @@ public static class Scene
     /// </summary>
     public static void Do(string line)
     {
-        var words = line.Split(' ', 3, System.StringSplitOptions.RemoveEmptyEntries);
+        var words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         float seconds = 0;
         if (words.Length == 0) return;
         switch (words[0])
@@ -94,7 +97,7 @@ public static class Scene
                 objects[words[1]].GetComponent<Text>().text = words.Length > 2 ? words[2] : "";
                 break;
             case "key":
-                Engine.KeyUp(System.Enum.Parse<KeyCode>(words[1]));
+                Engine.KeyUp(Enum.Parse<KeyCode>(words[1]));
                 break;
             case "hit":
             case "bump":
@@ -106,8 +109,8 @@ public static class Scene
             default:
                 var call = words[0].Split('.');
                 var target = GameObject.Find(call[0]);
-                var argument = line.Substring(words[0].Length).Trim();
-                if (target == null) System.Console.WriteLine("no object " + call[0]);
+                var argument = string.Join(" ", words.Skip(1));
+                if (target == null) Console.WriteLine("no object " + call[0]);
                 else if (argument == "") target.SendMessage(call[1]);
                 else target.SendMessage(call[1], float.TryParse(argument, NumberStyles.Float, CultureInfo.InvariantCulture, out var number) ? number : argument);
                 break;
@@ -124,8 +127,8 @@ public static class Scene
             var now = (o.activeSelf, o.GetComponent<Text>()?.text);
             if (shown.TryGetValue(o, out var before))
             {
-                if (now.activeSelf != before.Item1) System.Console.WriteLine(name + (now.activeSelf ? " shown" : " hidden"));
-                if (now.text != before.Item2) System.Console.WriteLine(name + ": " + now.text.Replace("\n", "\\n"));
+                if (now.activeSelf != before.Item1) Console.WriteLine(name + (now.activeSelf ? " shown" : " hidden"));
+                if (now.text != before.Item2) Console.WriteLine(name + ": " + now.text.Replace("\n", "\\n"));
             }
             shown[o] = now;
         }
