@@ -103,7 +103,7 @@ namespace UnityEngine
             foreach (var r in routines.Where(r => r.frame < frame && Time.time >= r.until && (r.www == null || r.www.isDone)).ToList())
             {
                 routines.Remove(r);
-                Resume(r.body);
+                Run(r.body);
             }
             Input.released.Clear();
         }
@@ -111,9 +111,7 @@ namespace UnityEngine
         static bool Live(Component c) => c.gameObject.live && c.gameObject.activeSelf;
 
         /// <summary>Runs a coroutine up to its next yield and keeps it until what it waits for is done.</summary>
-        internal static void Run(IEnumerator body) => Resume(body);
-
-        static void Resume(IEnumerator body)
+        internal static void Run(IEnumerator body)
         {
             try
             {
