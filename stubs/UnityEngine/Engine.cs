@@ -52,7 +52,7 @@ namespace UnityEngine
         /// <summary>Unloads the scene and starts game time again, as loading the first scene does.</summary>
         public static void Reset()
         {
-            foreach (var c in GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components).Where(c => c.awake).ToList())
+            foreach (var c in Running().Where(c => c.awake).ToList())
                 Call(c, "OnDisable");
             GameObject.scene.Clear();
             routines.Clear();
@@ -86,7 +86,7 @@ namespace UnityEngine
             frame++;
             Time.deltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
-            var running = GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components).ToList();
+            var running = Running().ToList();
             var fresh = running.Where(c => !c.awake).ToList();
             foreach (var c in fresh)
             {
@@ -107,6 +107,9 @@ namespace UnityEngine
             }
             Input.released.Clear();
         }
+
+        // The components of the scene's active objects.
+        static IEnumerable<Component> Running() => GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components);
 
         static bool Live(Component c) => c.gameObject.live && c.gameObject.activeSelf;
 
