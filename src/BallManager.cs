@@ -8,7 +8,7 @@ public class BallManager : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        PlayerPrefs.SetInt("useMon", 1);
+        if (!PlayerPrefs.HasKey("useMon")) PlayerPrefs.SetInt("useMon", 1);
     }
 
     // Update is called once per frame

@@ -28,9 +28,9 @@ public class UnityAds : MonoBehaviour {
 	
 	void Start()
 	{
-		// userTime must hold a date that DateTime.Parse accepts. A missing key yields an empty
-		// string and Parse throws.
-		_userTime = PlayerPrefs.GetString("userTime");      //저장된 사용시간을 불러오고
+		// userTime must hold a date that DateTime.Parse accepts. Until one is stored (first launch),
+		// the time away counts from now.
+		_userTime = PlayerPrefs.HasKey("userTime") ? PlayerPrefs.GetString("userTime") : System.DateTime.Now.ToString();      //저장된 사용시간을 불러오고
 		float c = PlayerPrefs.GetFloat("totalBank1");           //재력을 불러와 
 		System.TimeSpan span = System.DateTime.Now - System.DateTime.Parse(_userTime);
 		// This goes negative if the device clock is behind the stored time, which also keeps the
@@ -89,9 +89,9 @@ public class UnityAds : MonoBehaviour {
 		// A zero or negative cooldownTime makes this method do nothing.
 		if (cooldownTime > 0.0f)
 		{
-			// Stores a UTC time cooldownTime seconds ahead under the same "userTime" key that
+			// Stores a local time cooldownTime seconds ahead under the same "userTime" key that
 			// Start reads.
-			SetCooldownTime(System.DateTime.UtcNow.AddSeconds(cooldownTime));
+			SetCooldownTime(System.DateTime.Now.AddSeconds(cooldownTime));
 			
 			if(Advertisement.IsReady())
 			{

@@ -14,6 +14,8 @@ public class PlayerTests : Play
         Assert.Equal(Environment.MachineName, PlayerPrefs.GetString("ID"));
         Assert.True(Shown("WinJoin"));
         Assert.Contains("signed in as " + Environment.UserName, output.ToString());
+        Assert.StartsWith("미접속 보상", Text("txtReqward"));
+        Assert.False(Shown("winReward"));
     }
 
     [Fact]
@@ -71,6 +73,9 @@ public class PlayerTests : Play
         PlayerPrefs.SetInt("useMon", 3);
         Do("wait 0");
         Assert.Equal(new[] { false, false, true }, new[] { "ball1", "ball2", "ball3" }.Select(Shown));
+        Launch();
+        Assert.Equal(3, PlayerPrefs.GetInt("useMon"));
+        Assert.True(Shown("ball3"));
     }
 
     [Fact]

@@ -139,7 +139,7 @@ public class ServiceTests : Play
         Assert.Equal("미접속 보상 \n 받으실 금액: 3만원", Text("txtReqward"));
         Do("UnityAds.btnRewardTime");
         Assert.False(Shown("winReward"));
-        Assert.InRange(Pref("GoldTotal"), 30000, 30050);
+        Assert.InRange(GameMgr.GoldTotal, 30000, 30050);
         Assert.InRange(DateTime.Parse(PlayerPrefs.GetString("userTime")), DateTime.Now.AddMinutes(-1), DateTime.Now);
     }
 
@@ -166,6 +166,26 @@ public class ServiceTests : Play
         Do("UnityAds.ShowRewardedAd");
         Assert.Equal(7f, Pref("Star"));
         Assert.Contains("video ad shown: rewardedVideo", output.ToString());
+    }
+
+    [Fact]
+    public void AdTimeIsStoredInTheDeviceZoneThatTheOfflineRewardReads()
+    {
+        // A device not set to UTC.
+        var zone = Environment.GetEnvironmentVariable("TZ");
+        Environment.SetEnvironmentVariable("TZ", "Asia/Seoul");
+        TimeZoneInfo.ClearCachedData();
+        try
+        {
+            Do("UnityAds.ShowAd");
+            Launch();
+            Assert.False(Shown("winReward"));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
     }
 
     [Fact]
