@@ -8,7 +8,7 @@ public class GameMgr : MonoBehaviour {
     public static float x10=1;
     public float timePrev;
     public static float Gold;
-    public static float GoldTotal;
+    public static double GoldTotal;
     public static float Click;
     public static float ClickPlus;
     float Star;
@@ -276,7 +276,7 @@ public class GameMgr : MonoBehaviour {
         GetAndroid_ID();
         Click = PlayerPrefs.GetFloat("Click");
         ClickPlus = PlayerPrefs.GetFloat("ClickPlus");
-        GoldTotal = PlayerPrefs.GetFloat("GoldTotal");
+        GoldTotal = StoredGold();
         GasTotal = PlayerPrefs.GetFloat("GasTotal");
         Gas = PlayerPrefs.GetFloat("Gas");
         //---coopon
@@ -315,7 +315,7 @@ public class GameMgr : MonoBehaviour {
     {
         Click = PlayerPrefs.GetFloat("Click");
         ClickPlus = PlayerPrefs.GetFloat("ClickPlus");
-        GoldTotal = PlayerPrefs.GetFloat("GoldTotal");
+        GoldTotal = StoredGold();
         StarTotal = PlayerPrefs.GetFloat("Star");
         DiaTotal = PlayerPrefs.GetFloat("Dia");
         GasTotal = PlayerPrefs.GetFloat("GasTotal");
@@ -575,7 +575,7 @@ public class GameMgr : MonoBehaviour {
 
     public void ShopB(string _sb)
     {
-        GoldTotal = PlayerPrefs.GetFloat("GoldTotal");
+        GoldTotal = StoredGold();
         if (_sb == "war")
         {
             StartCoroutine(winwar());
@@ -2294,7 +2294,7 @@ public class GameMgr : MonoBehaviour {
     }
     public void DispGoldTotal(float _gold)
     {
-        GoldTotal = PlayerPrefs.GetFloat("GoldTotal");
+        GoldTotal = StoredGold();
         if (GoldTotal + _gold < 0)
         {
             StartCoroutine(NoMoney());
@@ -2306,9 +2306,17 @@ public class GameMgr : MonoBehaviour {
 
             GoldTotal += _gold;
 
-            PlayerPrefs.SetFloat("GoldTotal", GoldTotal);
-            txtGoldTotal.text = ChMoney(GoldTotal).ToString();
+            PlayerPrefs.SetString("GoldTotal", GoldTotal.ToString("R", System.Globalization.CultureInfo.InvariantCulture));
+            txtGoldTotal.text = ChMoney((float)GoldTotal).ToString();
         }
+    }
+    // Gold is stored as text, since a float rounds small income away past 2^24; a balance that an
+    // earlier version stored as a float is still read.
+    static double StoredGold()
+    {
+        double gold;
+        if (double.TryParse(PlayerPrefs.GetString("GoldTotal"), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out gold)) return gold;
+        return PlayerPrefs.GetFloat("GoldTotal");
     }
     static string ChMoney(float _gold)
     {

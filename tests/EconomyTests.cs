@@ -7,7 +7,7 @@ public class EconomyTests : Play
     public void CouponPaysGoldAndDiamonds()
     {
         Do("type TextCoopon bj1004", "GameMgr.submit");
-        Assert.Equal(1000001f, Pref("GoldTotal"));
+        Assert.Equal(1000001f, GameMgr.GoldTotal);
         Assert.Equal(11f, Pref("Dia"));
     }
 
@@ -17,14 +17,14 @@ public class EconomyTests : Play
         Do("type TextCoopon love", "GameMgr.submit", "GameMgr.submit", "type TextCoopon gst-1234", "GameMgr.submit", "GameMgr.submit",
             "type TextCoopon nope", "GameMgr.submit");
         Assert.Equal(56f, Pref("Dia"));
-        Assert.Equal(1f + 1e9f, Pref("GoldTotal"));
+        Assert.Equal(1 + 1e9, GameMgr.GoldTotal);
     }
 
     [Fact]
     public void UpgradesPayGoldAndRaiseClicks()
     {
         Do("GameMgr.Shop1 100000", "GameMgr.DispItem item0", "GameMgr.DispItem item1");
-        Assert.Equal(100001f - 40 - 11000, Pref("GoldTotal"));
+        Assert.Equal(100001f - 40 - 11000, GameMgr.GoldTotal);
         Assert.Equal(3f, Pref("ClickPlus"));
         Assert.Equal(3f, Pref("Click"));
         Assert.Equal(2f, Pref("item0"));
@@ -55,7 +55,7 @@ public class EconomyTests : Play
     public void GoldShopSellsAnItemWithItsGift()
     {
         Do("GameMgr.Shop1 2e8", "GameMgr.ShopB item201");
-        Assert.Equal(1e8f, Pref("GoldTotal"));
+        Assert.Equal(1 + 2e8 - 1e8, GameMgr.GoldTotal);
         Assert.Equal(3f, Pref("Dia"));
         Assert.Equal(1f, Pref("item201"));
         Assert.True(Shown("WinMsg2"));
@@ -71,7 +71,8 @@ public class EconomyTests : Play
         Assert.Equal(0f, Pref("item501"));
         Do("GameMgr.Shop1 1e11", "GameMgr.ShopB item501", "GameMgr.ShopB item404");
         Assert.Equal(50001f, Pref("Click"));
-        Assert.Equal(1f + 1e11f - 5e7f - 66900000000f + 1e8f, Pref("GoldTotal"));
+        // The amounts reach DispGoldTotal as floats.
+        Assert.Equal(1d + 1e11f - 5e7f - 66900000000f + 1e8f, GameMgr.GoldTotal);
         Assert.Equal("구매 미션성공 골드 1억 선물", Text("txtMsg2"));
     }
 
@@ -157,7 +158,7 @@ public class EconomyTests : Play
         Assert.Equal(10000f, Pref("MonthGold"));
         Assert.Equal("받으실 월세 \n10000원", Text("MyBonus"));
         Do("GameMgr.btnMonthMoney");
-        Assert.Equal(10001f, Pref("GoldTotal"));
+        Assert.Equal(10001f, GameMgr.GoldTotal);
         Assert.Equal(0f, Pref("MonthGold"));
     }
 
@@ -190,7 +191,7 @@ public class EconomyTests : Play
     public void AddGoldIsShown()
     {
         Do("GameMgr.Shop1 5000");
-        Assert.Equal(5001f, Pref("GoldTotal"));
+        Assert.Equal(5001f, GameMgr.GoldTotal);
         Assert.Equal("5001원", Text("txtGoldTotal"));
     }
 
@@ -217,15 +218,18 @@ public class EconomyTests : Play
     {
         PlayerPrefs.SetFloat("Gas", 2);
         Do("wait 0", "hit Gold GOLD", "hit Gold GAS2", "bump Gold GOLD2");
-        Assert.Equal(4f, Pref("GoldTotal"));
+        Assert.Equal(4f, GameMgr.GoldTotal);
         Assert.Equal(2f, Pref("GasTotal"));
+        // Past 2^24 a float balance would round the one away.
+        Do("GameMgr.Shop1 2e7", "bump Gold GOLD");
+        Assert.Equal(4 + 2e7 + 1, GameMgr.GoldTotal);
     }
 
     [Fact]
     public void TriggerGoldFollowsTheTimesTenBooster()
     {
         Do("GameMgr.Dia1 1", "hit Gold GOLD", "bump Gold GOLD", "bump Gold GAS");
-        Assert.Equal(1f + 11 + 1, Pref("GoldTotal"));
+        Assert.Equal(1f + 11 + 1, GameMgr.GoldTotal);
         Assert.Equal(0f, Pref("GasTotal"));
     }
 }
