@@ -1582,7 +1582,7 @@ public class GameMgr : MonoBehaviour {
         txtGas109Lev.text = txtTitle3[8] + " : " + item809.ToString();
         txtGas110Lev.text = txtTitle3[9] + " : " + item810.ToString();
 
-        txtItem0.text = "비용: " + ((item0 * 10 + 10).ToString()) + "원" + "\n" + ((item0 * 1).ToString()) + "/초";
+        txtItem0.text = "비용: " + ((item0 * 10 * 3 + 10).ToString()) + "원" + "\n" + ((item0 * 1).ToString()) + "/초";
         txtItem0Lev.text = "골드 드랍 비용 Lev" + item0.ToString();
         txtItem1.text = "비용: " + ((item1 * 1000 + 10000).ToString()) + "원" + "\n" + ((item1 * 1).ToString()) + "/초";
         txtItem1Lev.text = txtTitle1[0] + " Lev" + item1.ToString();
@@ -1596,11 +1596,11 @@ public class GameMgr : MonoBehaviour {
         txtItem5Lev.text = txtTitle1[4] + " Lev" + item5.ToString();
         txtItem6.text = "비용: " + ChMoney(item6 * 1000 + 800000).ToString() + "\n" + ((item6 * 80).ToString()) + "/초";
         txtItem6Lev.text = txtTitle1[5] + " Lev" + item6.ToString();
-        txtItem7.text = "비용: " + ChMoney(item7 * 1000 + 1600000).ToString() + "\n" + ((item7 * 120).ToString()) + "/초";
+        txtItem7.text = "비용: " + ChMoney(item7 * 1000 + 1600000).ToString() + "\n" + ((item7 * 160).ToString()) + "/초";
         txtItem7Lev.text = txtTitle1[6] + " Lev" + item7.ToString();
-        txtItem8.text = "비용: " + ChMoney(item8 * 1000 + 3200000).ToString() + "\n" + ((item8 * 240).ToString()) + "/초";
+        txtItem8.text = "비용: " + ChMoney(item8 * 1000 + 3200000).ToString() + "\n" + ((item8 * 320).ToString()) + "/초";
         txtItem8Lev.text = txtTitle1[7] + " Lev" + item8.ToString();
-        txtItem9.text = "비용: " + ChMoney(item9 * 1000 + 6400000).ToString() + "\n" + ((item9 * 560).ToString()) + "/초";
+        txtItem9.text = "비용: " + ChMoney(item9 * 1000 + 6400000).ToString() + "\n" + ((item9 * 640).ToString()) + "/초";
         txtItem9Lev.text = txtTitle1[8] + " Lev" + item9.ToString();
         txtItem10.text = "비용: " + ChMoney(item10 * 1000 + 12800000).ToString() + "\n" + ((item10 * 1280).ToString()) + "/초";
         txtItem10Lev.text = txtTitle1[9] + " Lev" + item10.ToString();
@@ -2376,7 +2376,7 @@ public class GameMgr : MonoBehaviour {
         }
         else
         {
-            return string.Format("{0:#.#}", (_gas));
+            return string.Format("{0:0.#}", (_gas));
         }
     }
     IEnumerator JoinMsg(string Msg)
@@ -2483,7 +2483,7 @@ public class GameMgr : MonoBehaviour {
     }
     public void Ranking()
     {
-        string _totalPrice = string.Format("{0:0}", PlayerPrefs.GetFloat("totalBank1"));
+        string _totalPrice = string.Format("{0:0}", Math.Min(PlayerPrefs.GetFloat("totalBank1"), 9e18f));
         Social.ReportScore(long.Parse(_totalPrice), m_strLeaderBoard, success =>
         {
             if (success)
