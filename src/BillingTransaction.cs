@@ -1,11 +1,8 @@
 using UnityEngine;
-using System.Collections.Generic;
 using Prime31;
 
 public class BillingTransaction : MonoBehaviour
 {
-	static Dictionary<string, int> ki;
-
 	void OnEnable()
 	{
 		GoogleIABManager.purchaseSucceededEvent += OnPurchaseSuccess;

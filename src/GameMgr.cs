@@ -263,8 +263,6 @@ public class GameMgr : MonoBehaviour {
     float monthMoney;
     string UserKey = "User";
     float NextTime = 1f;
-    static System.Action<bool> kk;
-    static System.Action<bool> kl;
     void Awake()
     {
         GPGSActivate();

@@ -21,24 +21,24 @@ public class UnityAds : MonoBehaviour {
 	/// <summary>
 	/// Divisors for the unit suffixes in ChMoney. Each band runs from one constant up to the next.
 	/// </summary>
-	const float MI = 1e8f;
-	const float TA = 1e12f;
-	const float JO = 1e16f;
-	const float KA = 1e18f;
+	const float EOK = 1e8f;
+	const float JO = 1e12f;
+	const float GYEONG = 1e16f;
+	const float BAEK_GYEONG = 1e18f;
 	
 	void Start()
 	{
 		// userTime must hold a date that DateTime.Parse accepts. Until one is stored (first launch),
 		// the time away counts from now.
 		_userTime = PlayerPrefs.HasKey("userTime") ? PlayerPrefs.GetString("userTime") : System.DateTime.Now.ToString();      //저장된 사용시간을 불러오고
-		float c = PlayerPrefs.GetFloat("totalBank1");           //재력을 불러와 
+		float wealth = PlayerPrefs.GetFloat("totalBank1");           //재력을 불러와 
 		System.TimeSpan span = System.DateTime.Now - System.DateTime.Parse(_userTime);
 		// This goes negative if the device clock is behind the stored time, which also keeps the
 		// window hidden.
 		float LogoutMin = (float)(span.TotalSeconds / 60); //로그아웃 후 다시 접속 까지 시간분단위로 받아서 
 		// For example, totalBank1 = 2e8 and 30 minutes away gives (2 + 1) * 30 * 1000 = 90000.
 		// With no wealth, the window opens only after more than one minute away.
-		float Reward   = Mathf.Round(((c / 100000000) + 1) * LogoutMin * 1000);
+		float Reward   = Mathf.Round(((wealth / EOK) + 1) * LogoutMin * 1000);
 
 		txtReqward.text = "미접속 보상 \n 받으실 금액: " + ChMoney(Reward);
 		
@@ -52,12 +52,11 @@ public class UnityAds : MonoBehaviour {
 	/// </summary>
 	public void btnRewardTime()
 	{
-		float c = PlayerPrefs.GetFloat("Click");
-		float d = PlayerPrefs.GetFloat("totalBank1");
+		float wealth = PlayerPrefs.GetFloat("totalBank1");
 		winReward.SetActive(false);          //접속창 없애기
 		System.TimeSpan span = System.DateTime.Now - System.DateTime.Parse(_userTime);
 		float LogoutMin = (float)(span.TotalSeconds / 60);
-		float Reward   = Mathf.Round(((d / 100000000) + 1) * LogoutMin * 1000);
+		float Reward   = Mathf.Round(((wealth / EOK) + 1) * LogoutMin * 1000);
 		// Stamping now before paying means the next launch counts offline time from this claim.
 		SetCooldownTime(System.DateTime.Now);                //다시 사용시간을 저장해 준다. 
 		//접속후 광고가 뜨는 시점에서 보상을 해줌 그렇기 때문에 PlayerPref에 저장은 안해줘도됨.
@@ -65,15 +64,15 @@ public class UnityAds : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// For example, 25000 formats as "2.5만원". Amounts at or below 10000, or at or above KA, use the
-	/// plain "원" format.
+	/// For example, 25000 formats as "2.5만원". Amounts at or below 10000, or at or above
+	/// BAEK_GYEONG, use the plain "원" format.
 	/// </summary>
 	static string ChMoney( float _gold ) //글자 단위로 변화 해준다.
 	{
-		if (_gold > 10000f && _gold < MI) { return string.Format("{0:#.#}만원", _gold / 10000f); }
-		if (_gold >= MI && _gold < TA) { return string.Format("{0:#.#}억", _gold / MI); }
-		if (_gold >= TA && _gold < JO) { return string.Format("{0:#.#}조", _gold / TA); }
-		if (_gold >= JO && _gold < KA) { return string.Format("{0:#.#}경", _gold / JO); }
+		if (_gold > 10000f && _gold < EOK) { return string.Format("{0:#.#}만원", _gold / 10000f); }
+		if (_gold >= EOK && _gold < JO) { return string.Format("{0:#.#}억", _gold / EOK); }
+		if (_gold >= JO && _gold < GYEONG) { return string.Format("{0:#.#}조", _gold / JO); }
+		if (_gold >= GYEONG && _gold < BAEK_GYEONG) { return string.Format("{0:#.#}경", _gold / GYEONG); }
 		return string.Format("{0:#.#}원", _gold);
 	}
 
