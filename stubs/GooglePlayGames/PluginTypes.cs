@@ -1,5 +1,5 @@
 // Empty stand-ins for the plug-in types that the files under src/GooglePlayGames and src/Com
-// name and that no job calls: they only let those files compile.
+// name and that nothing calls: they only let those files compile.
 namespace GooglePlayGames.BasicApi
 {
     public enum ResponseStatus { }
